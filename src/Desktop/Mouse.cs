@@ -173,16 +173,17 @@ namespace RevoluionOS.Core.Desktop
                     {
                         mouse_byte[2] = Read();
                         mouse_cycle = 0;
-                        // Bit 4 of the first byte marks X as negative. XOR with 0xFF gives one
-                        // less than the size, so a raw 0xFE (−2) moves X by 1.
+                        // Bit 4 of the first byte marks X as negative. The byte is then the low
+                        // part of a two's complement, so its size is (byte ^ 0xFF) + 1: a raw
+                        // 0xFE (−2) moves X by 2.
                         if ((mouse_byte[0] & 0x10) == 0x10)
-                            X -= (mouse_byte[1] ^ 0xFF);
+                            X -= (mouse_byte[1] ^ 0xFF) + 1;
                         else
                             X += mouse_byte[1];
                         // Screen Y grows downward, so the sign is inverted relative to X. Bit 5
                         // marks Y as negative.
                         if ((mouse_byte[0] & 0x20) == 0x20)
-                            Y += (mouse_byte[2] ^ 0xFF);
+                            Y += (mouse_byte[2] ^ 0xFF) + 1;
                         else
                             Y -= mouse_byte[2];
                         // The position is clamped only at 0. There is no upper bound here, so X
@@ -285,8 +286,8 @@ namespace RevoluionOS.Core.Desktop
         {
             if (LeftClick(Resolution.width - 53, 0, 55, (int)Graphics.Statusbar.Statusbar.Statusbarheight))
             {
-                Desktop.Apps.ClockPopup.Click = true;
-                Desktop.Apps.ClockPopup.Open();
+                Core.Desktop.Apps.ClockPopup.Click = true;
+                Core.Desktop.Apps.ClockPopup.Open();
             }
             else if (LeftClick((int)(Graphics.Statusbar.Statusbar.Statusbarheight - 10) / 2, (int)(Graphics.Statusbar.Statusbar.Statusbarheight - 10) / 2, 10, 10))
             {
@@ -295,13 +296,13 @@ namespace RevoluionOS.Core.Desktop
             }
 
 
-            if (Desktop.Apps.Settings.Settings.SettingsOpen)
+            if (Core.Desktop.Apps.Settings.Settings.SettingsOpen)
             {
-                Desktop.Apps.Settings.Settings.Clicks();
+                Core.Desktop.Apps.Settings.Settings.Clicks();
             }
-            else if (Desktop.Apps.About.AboutOpen)
+            else if (Core.Desktop.Apps.About.AboutOpen)
             {
-                Desktop.Apps.About.Clicks();
+                Core.Desktop.Apps.About.Clicks();
             }
 
             if (Graphics.Statusbar.Statusbar.PopupOpen)

@@ -30,7 +30,7 @@ namespace RevoluionOS.Core.Desktop.Style {
             Style.Statusbar = 0xcd5c5c;
             Apps.Program.Colorform = 0xcd5c5c;
             Wallpaper.Wallpaper.WallpaperName = "NoToActa";
-            Mouse.MouseType = "NoToActa";
+            Core.Desktop.Mouse.MouseType = "NoToActa";
         }
     }
 }

@@ -10,6 +10,7 @@ namespace RevoluionOS.Core.Graphics {
 
     using RevoluionOS.Core.Resolution.Driver;
 
+    namespace Formsforuse {
     class Forms {
         public static Core.Resolution.Resolution Resolution = new Core.Resolution.Resolution();
 
@@ -20,7 +21,7 @@ namespace RevoluionOS.Core.Graphics {
         public int Width = Resolution.width;
         public int Height = Resolution.height;
 
-        public void Rectangle(uint x, uint y, uint width, uint height, int color) {
+        public static void Rectangle(uint x, uint y, uint width, uint height, int color = 0) {
             Core.Resolution.Driver.Screen.DrawRectangle((int) x, (int) y, (int) width, (int) height, color);
         }
 
@@ -29,6 +30,7 @@ namespace RevoluionOS.Core.Graphics {
         }
 
         public void SetPixel(int x, int y, int Color) {
+            Handler.SetPixel(x, y, Color);
         }
 
         public void ClearBufferToSystemColor(int color) {
@@ -110,20 +112,20 @@ namespace RevoluionOS.Core.Graphics {
                             (int) FindPixel((uint) xpos, (uint) ypos, (uint) Buffer.Width, (uint) Buffer.Height));
         }
 
-        public void DrawArray(uint[] Arr, int width, int length, uint xpixel, uint ypixel, uint color) {
+        public static void DrawArray(uint[] Arr, int width, int length, uint xpixel, uint ypixel, uint color) {
             Core.Resolution.Driver.Screen.DrawFrameColor(Arr, width, length, (int) xpixel, (int) ypixel, (int) color);
         }
 
-        public void DrawBlackWhite(uint[] Arr, int width, int length, uint xpixel, uint ypixel) {
+        public static void DrawBlackWhite(uint[] Arr, int width, int length, uint xpixel, uint ypixel) {
             Core.Resolution.Driver.Screen.DrawFrameBlackAndWhite(Arr, width, length, (int) xpixel, (int) ypixel);
         }
 
-        public void Draw2Colors(uint[] Arr, int width, int length, uint xpixel, uint ypixel, uint color1,
+        public static void Draw2Colors(uint[] Arr, int width, int length, uint xpixel, uint ypixel, uint color1,
                                 uint color2) {
             Core.Resolution.Driver.Screen.DrawFrame2Colors(Arr, width, length, (int) xpixel, (int) ypixel, (int) color1, (int) color2);
         }
 
-        public void Draw3Colors(uint[] Arr, int width, int length, uint xpixel, uint ypixel, uint color1, uint color2,
+        public static void Draw3Colors(uint[] Arr, int width, int length, uint xpixel, uint ypixel, uint color1, uint color2,
                                 uint color3) {
             Core.Resolution.Driver.Screen.DrawFrame3Colors(Arr, width, length, (int) xpixel, (int) ypixel, (int) color1, (int) color2,
                                            (int) color3);
@@ -177,5 +179,6 @@ namespace RevoluionOS.Core.Graphics {
                 }
             }
         }
+    }
     }
 }

@@ -36,7 +36,7 @@ namespace RevoluionOS.Core.Desktop.Apps
             Position = (Number * 30) + ((Number + 1) * 7);
             Number++;
             Graphics.Formsforuse.Forms.Draw2Colors(Icons.Folder, Width, length, Position, (Statusbarheight + 5), 60927, 13882323);
-            Textx = Position - ((28 - (uint)Width) / 2);
+            Textx = (uint)(Position - ((28 - Width) / 2));
             Graphics.Font.Ownfont7x8.ConvertText("Apps", Textx, Texty, 16777215);
 
             Position = (Number * 30) + ((Number + 1) * 7);

@@ -6,9 +6,6 @@ using RevoluionOS.Core.Graphics.Font;
 using RevoluionOS.Core.Graphics.Formsforuse;
 using RevoluionOS.Core.Resolution;
 using RevoluionOS.Core.Keyboard;
-using RevoluionOS.Core.SetUp;
-using RevoluionOS.Core.SysInfo;
-using RevoluionOS.Core.Computer;
 
 using Cosmos.System.FileSystem;
 using Cosmos.System.FileSystem.VFS;
@@ -95,7 +92,7 @@ namespace RevoluionOS.Core.Desktop.Apps
             Forms.Rectangle(0, 7, (uint)Resolution.width, 1, 0);
         }
 
-        public static void DrawSmall(String text, uint x, uint y, uint height, uint width, int stripescolor)
+        public static void DrawSmall(String text, uint x, uint y, uint height, uint width, int stripescolor = 0)
         {
             Contentx = x + 7;
             Contenty = y + 20;
@@ -177,7 +174,7 @@ namespace RevoluionOS.Core.Desktop.Apps
             Ownfont10x11.ConvertText(Text, Contentx, Contenty, 0);
         }
 
-        public static void DrawButton(String String, String Font, bool manually, uint x, uint y, uint width, uint length)
+        public static void DrawButton(String String, String Font, bool manually, uint x, uint y, uint width = 0, uint length = 0)
         {
             int ownColor = 0x383838;
             

@@ -178,9 +178,22 @@ namespace RevoluionOS.Core.Desktop.Apps.Settings
         /// </summary>
         public static void Clicks()
         {
-            if (Desktop.Mouse.LeftClick((int)(x + width) - 17, (int)y + 6, 10, 10))
+            if (Core.Desktop.Mouse.LeftClick((int)(x + width) - 17, (int)y + 6, 10, 10))
             {
                 ProfileOpen = false;
+            }
+            // The tab rows, as wide as their highlights in Draw.
+            else if (Core.Desktop.Mouse.LeftClick((int)Contentx, (int)Contenty, 79, 13))
+            {
+                ContentRight = "Username";
+            }
+            else if (Core.Desktop.Mouse.LeftClick((int)Contentx, (int)Contenty + 13, 69, 13))
+            {
+                ContentRight = "Picture";
+            }
+            else if (Core.Desktop.Mouse.LeftClick((int)Contentx, (int)Contenty + 26, 79, 13))
+            {
+                ContentRight = "Password";
             }
             else if (ContentRight == "Password")
             {
@@ -194,7 +207,7 @@ namespace RevoluionOS.Core.Desktop.Apps.Settings
 
         public static void ClicksPW()
         {
-            if (Desktop.Mouse.LeftClick((int)Content2x + 140, (int)Contenty, 100, 18) == true)
+            if (Core.Desktop.Mouse.LeftClick((int)Content2x + 140, (int)Contenty, 100, 18) == true)
             {
                 Current = "CurrentPW";
                 Keyboard.Keyboard.ClearPW();
@@ -202,19 +215,19 @@ namespace RevoluionOS.Core.Desktop.Apps.Settings
 
             // This is a separate if, not an else if. A click on the first field does not stop the
             // check on the field below it.
-            if (Desktop.Mouse.LeftClick((int)Content2x + 140, (int)Contenty + 20, 100, 18) == true)
+            if (Core.Desktop.Mouse.LeftClick((int)Content2x + 140, (int)Contenty + 20, 100, 18) == true)
             {
                 Current = "NewPW1";
                 Keyboard.Keyboard.ClearPW();
             }
 
-            else if (Desktop.Mouse.LeftClick((int)Content2x + 140, (int)Contenty + 40, 100, 18) == true)
+            else if (Core.Desktop.Mouse.LeftClick((int)Content2x + 140, (int)Contenty + 40, 100, 18) == true)
             {
                 Current = "NewPW2";
                 Keyboard.Keyboard.ClearPW();
             }
 
-            else if (Desktop.Mouse.LeftClick((int)(x + width) - 100, (int)(y + height) - 20, 84, 70) == true)
+            else if (Core.Desktop.Mouse.LeftClick((int)(x + width) - 100, (int)(y + height) - 20, 84, 70) == true)
             {
                 SavePW();
             }
@@ -222,19 +235,19 @@ namespace RevoluionOS.Core.Desktop.Apps.Settings
 
         public static void ClicksUser()
         {
-            if (Desktop.Mouse.LeftClick((int)Content2x + 110, (int)Contenty + 20, 100, 18) == true)
+            if (Core.Desktop.Mouse.LeftClick((int)Content2x + 110, (int)Contenty + 20, 100, 18) == true)
             {
                 Current = "Username";
                 Keyboard.Keyboard.ClearString();
             }
 
-            if (Desktop.Mouse.LeftClick((int)Content2x + 110, (int)Contenty + 40, 100, 18) == true)
+            if (Core.Desktop.Mouse.LeftClick((int)Content2x + 110, (int)Contenty + 40, 100, 18) == true)
             {
                 Current = "Password";
                 Keyboard.Keyboard.ClearPW();
             }
 
-            else if (Desktop.Mouse.LeftClick((int)(x + width) - 100, (int)(y + height) - 20, 84, 70) == true)
+            else if (Core.Desktop.Mouse.LeftClick((int)(x + width) - 100, (int)(y + height) - 20, 84, 70) == true)
             {
                 SaveUser();
             }
