@@ -113,10 +113,20 @@ namespace Host
         static byte command;
         static bool reporting;
 
+        /// <summary>
+        /// Status polls left before the mouse's answer to a command reaches 0x60: the mouse takes
+        /// a moment to answer. 0 when no answer is on its way.
+        /// </summary>
+        static int answerIn;
+
         public static byte Read(ushort port)
         {
             if (port == 0x64)
             {
+                if (answerIn > 0 && --answerIn == 0)
+                {
+                    output.Enqueue(0xFA);
+                }
                 // Bit 0: a byte waits on 0x60.
                 return (byte)(output.Count > 0 ? 1 : 0);
             }
@@ -145,7 +155,7 @@ namespace Host
                 {
                     reporting = value == 0xF4;
                 }
-                output.Enqueue(0xFA);
+                answerIn = 2;
             }
             command = 0;
         }

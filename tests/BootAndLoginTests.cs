@@ -34,5 +34,7 @@ public class BootAndLoginTests
         Assert.True((bool)s.Get(Kernel, "loop"));
         Assert.True(s.ShowsError("Wrong password!"));
         Assert.Equal("", s.Get("RevoluionOS.Core.Keyboard.Keyboard", "Password"));
+        // A wrong password as long as the right one, differing in its first letter.
+        Assert.True((bool)new Script().Type("bdmin").Keys("Enter").Line("wait").Run().Get(Kernel, "loop"));
     }
 }

@@ -122,12 +122,12 @@ namespace RevoluionOS.Core.Desktop
             Cosmos.Core.BaseIOGroups.Mouse.p60.Byte = (b);
         }
         /// <summary>
-        /// Spins while bit 0 of the status port is set, for at most 100 polls. On timeout it
-        /// returns anyway, so the next read may get a stale byte.
+        /// Spins until bit 0 of the status port is set (a byte waits on 0x60), for at most 100
+        /// polls. On timeout it returns anyway, so the next read may get a stale byte.
         /// </summary>
         static void WaitData()
         {
-            for (int timeout = 0; timeout < 100 & (Cosmos.Core.BaseIOGroups.Mouse.p64.Byte & 1) == 1; timeout++)
+            for (int timeout = 0; timeout < 100 & (Cosmos.Core.BaseIOGroups.Mouse.p64.Byte & 1) == 0; timeout++)
             {
             }
         }
@@ -186,12 +186,15 @@ namespace RevoluionOS.Core.Desktop
                             Y += (mouse_byte[2] ^ 0xFF) + 1;
                         else
                             Y -= mouse_byte[2];
-                        // The position is clamped only at 0. There is no upper bound here, so X
-                        // and Y can run past the screen edge.
+                        // The position is clamped to the screen.
                         if (Y < 0)
                             Y = 0;
                         if (X < 0)
                             X = 0;
+                        if (Y > Resolution.height - 1)
+                            Y = Resolution.height - 1;
+                        if (X > Resolution.width - 1)
+                            X = Resolution.width - 1;
                         // Bits 0 to 2 map to Left, Right and Middle, as the enum values do.
                         Buttons = (MouseState)(mouse_byte[0] & 0x07);
                         break;

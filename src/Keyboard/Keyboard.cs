@@ -434,7 +434,7 @@ namespace RevoluionOS.Core.Keyboard
                     input = "-";
                     break;
                 case ConsoleKey.OemComma:
-                    input = ".";
+                    input = ",";
                     break;
                 case ConsoleKey.OemPlus:
                     input = "+";
