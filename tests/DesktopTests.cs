@@ -33,8 +33,7 @@ public class DesktopTests
         Assert.Equal(0xFFFFFFu, s.Pixel(71, 62));
 
         // Pushed past the right and bottom edges, the cursor stays on the last column and row.
-        s = new Script().Login().Line("mouse 255 255").Line("mouse 255 255").Line("mouse 255 255")
-            .Line("mouse 255 0").Line("mouse -100 -100").Run();
+        s = new Script().Login().MoveTo(1020, 765).Line("mouse -100 -100").Run();
         Assert.Equal(699, (int)s.Get("RevoluionOS.Core.Desktop.Mouse", "X"));
         Assert.Equal(499, (int)s.Get("RevoluionOS.Core.Desktop.Mouse", "Y"));
     }
