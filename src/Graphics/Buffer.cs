@@ -28,21 +28,19 @@ namespace RevoluionOS.Core.Graphics
 
         public int FindPixel(int x, int y, int width, int height)
         {
-            int h = height; int w = width;
-
-            // A taller-than-wide size is indexed by column (x * h + y); otherwise by row, e.g. (2,
-            // 1) at width 800 gives 802.
-            if (h > w)
+            // A taller-than-wide size is indexed by column (x * height + y); otherwise by row, e.g.
+            // (2, 1) at width 800 gives 802.
+            if (height > width)
             {
-                return (int)(x * h + y);
+                return x * height + y;
             }
-            else if( h< w)
+            else if( height< width)
             {
-                return (int)(y * w + x);
+                return y * width + x;
             }
-            else if(h == w)
+            else if(height == width)
             {
-                return (int)(y * w + x);
+                return y * width + x;
             }
             else { return 0; }
         }

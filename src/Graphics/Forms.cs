@@ -1,6 +1,3 @@
-using Cosmos.Hardware;
-using Cosmos.System.Graphics;
-
 namespace RevoluionOS.Core.Graphics {
     using System;
 
@@ -16,7 +13,7 @@ namespace RevoluionOS.Core.Graphics {
 
         private static Core.Resolution.Driver.VMware VMware = new Core.Resolution.Driver.VMware();
         public VGAScreen VGAScreen = new VGAScreen();
-        public Buffer Buffer = new Buffer((uint) Resolution.uwidth, (uint) Resolution.uheight);
+        public Buffer Buffer = new Buffer(Resolution.uwidth, Resolution.uheight);
 
         public int Width = Resolution.width;
         public int Height = Resolution.height;
@@ -64,19 +61,16 @@ namespace RevoluionOS.Core.Graphics {
         private uint Found;
 
         public uint FindPixel(uint xpos, uint ypos, uint width, uint height) {
-            uint heigh = height;
-            uint width_ = width;
-
-            if (heigh > width_) {
-                Found = xpos * heigh + ypos;
+            if (height > width) {
+                Found = xpos * height + ypos;
                 return Found;
             }
-            else if (heigh < width_) {
-                Found = ypos * width_ + xpos;
+            else if (height < width) {
+                Found = ypos * width + xpos;
                 return Found;
             }
-            else if (heigh == width_) {
-                Found = ypos * width_ + xpos;
+            else if (height == width) {
+                Found = ypos * width + xpos;
                 return Found;
             }
 
@@ -84,19 +78,16 @@ namespace RevoluionOS.Core.Graphics {
         }
 
         public int FindPixel(int xpos, int ypos, int width, int height) {
-            int heigh = height;
-            int width_ = width;
-
-            if (heigh > width_) {
-                Found = (uint) (xpos * heigh + ypos);
+            if (height > width) {
+                Found = (uint) (xpos * height + ypos);
                 return (int) Found;
             }
-            else if (heigh < width_) {
-                Found = (uint) (ypos * width_ + xpos);
+            else if (height < width) {
+                Found = (uint) (ypos * width + xpos);
                 return (int) Found;
             }
-            else if (heigh == width_) {
-                Found = (uint) (ypos * width_ + xpos);
+            else if (height == width) {
+                Found = (uint) (ypos * width + xpos);
                 return (int) Found;
             }
 
