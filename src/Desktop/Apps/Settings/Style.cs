@@ -56,7 +56,7 @@ namespace RevoluionOS.Core.Desktop.Apps.Settings
             Contentx = Program.Contentx + 2;
             Contenty = Program.Contenty + 2;
             // The right-hand pane starts 101 px right of the list, just past the widest highlight
-            // (Background, 99 px). The divider on line 47 is drawn at this x.
+            // (Background, 99 px). The divider below is drawn at this x.
             Content2x = Contentx + 101;
 
             // List rows are 13 px apart, at +0, +13, +26, +39, +52 and +65. Clicks tests the same
