@@ -47,7 +47,7 @@ namespace RevoluionOS.Core.Desktop
             {
                 // The label sits 9 pixels below the hotspot and 1 to the left, so it appears under
                 // the arrow.
-                Graphics.Font.Ownfont7x8.ConvertText("ACTA", (uint)(MouseCursorX - 1), (uint)(MouseCursorY) + 9, 16777215U);
+                Graphics.Font.Ownfont7x8.ConvertText("ACTA", (uint)(MouseCursorX - 1), (uint)MouseCursorY + 9, 16777215U);
                 Graphics.Formsforuse.Forms.DrawArray(Style.Mouse.NoToActa.NoActaMouse, 27, 27, (uint)MouseCursorX, (uint)MouseCursorY, 13458524);
             }
         }
@@ -82,19 +82,19 @@ namespace RevoluionOS.Core.Desktop
         public static void Initialize()
         {
             WaitSignal();
-            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = (0xA8);
+            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = 0xA8;
 
             WaitSignal();
-            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = (0x20);
+            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = 0x20;
 
             WaitData();
             byte final = (byte)(Cosmos.Core.BaseIOGroups.Mouse.p60.Byte | 2);
 
             WaitSignal();
-            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = (0x60);
+            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = 0x60;
 
             WaitSignal();
-            Cosmos.Core.BaseIOGroups.Mouse.p60.Byte = (final);
+            Cosmos.Core.BaseIOGroups.Mouse.p60.Byte = final;
 
             // Each command written to the device answers with one byte, and Read consumes it.
             // Without that read, the byte would be left in the buffer and taken as the first byte
@@ -110,16 +110,16 @@ namespace RevoluionOS.Core.Desktop
         static byte Read()
         {
             WaitData();
-            return (Cosmos.Core.BaseIOGroups.Mouse.p60.Byte);
+            return Cosmos.Core.BaseIOGroups.Mouse.p60.Byte;
         }
 
         static void Write(byte b)
         {
             WaitSignal();
-            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = (0xD4);
+            Cosmos.Core.BaseIOGroups.Mouse.p64.Byte = 0xD4;
 
             WaitSignal();
-            Cosmos.Core.BaseIOGroups.Mouse.p60.Byte = (b);
+            Cosmos.Core.BaseIOGroups.Mouse.p60.Byte = b;
         }
         /// <summary>
         /// Spins until bit 0 of the status port is set (a byte waits on 0x60), for at most 100

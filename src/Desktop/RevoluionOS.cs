@@ -9,7 +9,7 @@ namespace RevoluionOS.Core.Desktop {
             Style.Style.Draw();
             Graphics.Statusbar.Statusbar.MakeLogo(0xFFFAFA);
             Core.Apps.Clock.Time(
-                (Resolution.uwidth) - 54,
+                Resolution.uwidth - 54,
                 (Graphics.Statusbar.Statusbar.Statusbarheight - 10) / 2,
                 0);
 

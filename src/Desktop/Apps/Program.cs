@@ -159,7 +159,7 @@ namespace RevoluionOS.Core.Desktop.Apps
 
         public static void DrawErrorMessage(bool manually, String Text, int x, int y, int width, int height)
         {
-            if (!manually == true)
+            if (!manually)
             {
                 // Ownfont10x11 glyphs are 10 px wide. For example, "Disk" gives width 50, and on a
                 // 640 by 480 screen that puts the box at x = 295, y = 220.
