@@ -137,7 +137,6 @@ namespace RevoluionOS.Core.Graphics {
         }
 
         public void RestoreFrame(uint xpos, uint ypos, Buffer image) {
-            VMware VMware = new VMware();
             uint height = (uint) image.Height;
             uint width = (uint) image.Width;
             if (height > width) {

@@ -165,8 +165,8 @@ namespace RevoluionOS.Core.Desktop.Apps
                 // 640 by 480 screen that puts the box at x = 295, y = 220.
                 width = (Text.Length * 10) + 10;
                 height = 39;
-                x = ((int)Resolution.width - width) / 2;
-                y = ((int)Resolution.height - height) / 2;
+                x = (Resolution.width - width) / 2;
+                y = (Resolution.height - height) / 2;
             }
 
             // This must run before the text is drawn, because it sets Contentx and Contenty.
